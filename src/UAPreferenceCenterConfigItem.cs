@@ -8,6 +8,22 @@ using CoreFoundation;
 using ApiDefinitions;
 
 namespace ElnoNix {
+	/// <summary>The native item protocol; a native item is read through its wrapper.</summary>
+	[Protocol (Name = "UAPreferenceCenterConfigItem", WrapperType = typeof (UAPreferenceCenterConfigItemWrapper))]
+	public partial interface IUAPreferenceCenterConfigItem : INativeObject {
+		[Preserve (Conditional = true)]
+		UAPreferenceCenterConfigItemType Type {
+			[Export ("type")]
+			get;
+		}
+
+		[Preserve (Conditional = true)]
+		string Identifier {
+			[Export ("identifier")]
+			get;
+		}
+	}
+
 	/// <summary>
 	/// Managed model for the native protocol. Subclasses must override both members, because the
 	/// base getters throw ModelNotImplementedException.
