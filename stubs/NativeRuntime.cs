@@ -152,22 +152,18 @@ namespace ObjCRuntime {
 					return ToWord (method.Invoke (self.Peer, BindingFlags.DoNotWrapExceptions, null, values, null));
 				}
 			}
-			return SendNative (self, self.Class, name, args);
+			return SendNative (self, name, args);
 		}
 
 		/// <summary>Sends a message to the framework's own implementation, never a managed one.</summary>
 		public static IntPtr objc_msgSendSuper (IntPtr receiver, IntPtr selector, params IntPtr [] args)
 		{
-			var self = objects [receiver];
-			var cls = self.Class;
-			while (cls.IsManaged)
-				cls = cls.Superclass;
-			return SendNative (self, cls, selectorNames [selector], args);
+			return SendNative (objects [receiver], selectorNames [selector], args);
 		}
 
-		static IntPtr SendNative (NativeObject self, NativeClass cls, string name, IntPtr [] args)
+		static IntPtr SendNative (NativeObject self, string name, IntPtr [] args)
 		{
-			for (; cls != null; cls = cls.Superclass) {
+			for (var cls = self.Class; cls != null; cls = cls.Superclass) {
 				if (implementations.TryGetValue (cls.Name + " " + name, out var implementation))
 					return implementation (self, args);
 			}
